@@ -53,6 +53,7 @@ namespace DORDATIA.SPBrandingNewComer
                 web.MasterUrl = masterPageUrl;
                 web.CustomMasterUrl = masterPageUrl;
                 web.Update();
+                web.Dispose();
             }
         }
     }

@@ -55,8 +55,11 @@ namespace Microsoft.SharePoint
 
         public string CustomMasterUrl { get; set; }
 
-        // The webs live in memory, so there is nothing to save.
+        public bool Disposed { get; private set; }
+
         public void Update() { }
+
+        public void Dispose() => Disposed = true;
     }
 
     public class SPList(string url)
@@ -86,7 +89,7 @@ namespace Microsoft.SharePoint.Utilities
 
 namespace Microsoft.SharePoint.Administration
 {
-    // A placeholder: nothing here is called, but a receiver imports the namespace.
+    // A placeholder for a namespace that a receiver imports.
     internal class Placeholder
     {
     }

@@ -19,7 +19,7 @@ namespace DORDATIA.SPBrandingNewComer.Tests
         private void AssertEveryWeb(string name)
         {
             var url = "/sites/team/_catalogs/masterpage/" + name;
-            Assert.All(site.AllWebs, web => Assert.Equal((url, url), (web.MasterUrl, web.CustomMasterUrl)));
+            Assert.All(site.AllWebs, web => Assert.Equal((url, url, true), (web.MasterUrl, web.CustomMasterUrl, web.Disposed)));
         }
 
         [Fact]

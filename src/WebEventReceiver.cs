@@ -17,8 +17,7 @@ namespace DORDATIA.SPBrandingNewComer
             // whatever branding state the collection is in at that moment.
             base.WebProvisioned(properties);
             SPWeb web = properties.Web;
-            SPSite site = web.Site;
-            SPWeb rootWeb = site.RootWeb;
+            SPWeb rootWeb = web.Site.RootWeb;
             // Both URLs are copied, as the feature receiver always sets both together.
             web.MasterUrl = rootWeb.MasterUrl;
             web.CustomMasterUrl = rootWeb.CustomMasterUrl;
